@@ -10,8 +10,7 @@ namespace SpawnFile
         public string  Basename;
         public bool
         Process()
-        {   bool
-            result = true;
+        {
             if (text != "")
             {   long
                 count = text.Length;
@@ -60,7 +59,7 @@ namespace SpawnFile
                 }
             }
             // Always true, including for empty text.
-            return result;
+            return true;
         }
      }
      public delegate void _Save(object sender, int idx, string Basename, string content);
